@@ -1,0 +1,38 @@
+using System;
+
+using Resto.Front.Api;
+
+using Serilog.Core;
+using Serilog.Events;
+
+namespace Plugin.Extension.LogEventSinks
+{
+	/// <summary>
+	/// Forwards each Serilog event into the host plugin log, so PluginContext must be initialized
+	/// before events are emitted.
+	/// </summary>
+	public class IikoSink : ILogEventSink
+	{
+		private readonly IFormatProvider _formatProvider;
+
+		public IikoSink(IFormatProvider formatProvider)
+		{
+			_formatProvider = formatProvider;
+		}
+
+		public void Emit(LogEvent logEvent)
+		{
+			var message = logEvent.RenderMessage(_formatProvider);
+			// Only Error keeps the exception; Fatal, Debug, Verbose and Warning all fall through
+			// to Warn, and exceptions on those levels are dropped.
+			if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+				PluginContext.Log.Error(message, logEvent.Exception);
+			else if (logEvent.Level == LogEventLevel.Error)
+				PluginContext.Log.Error(message);
+			else if (logEvent.Level == LogEventLevel.Information)
+				PluginContext.Log.Info(message);
+			else
+				PluginContext.Log.Warn(message);
+		}
+	}
+}
