@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Resto.Front.Api;
 
@@ -22,12 +23,12 @@ namespace Plugin.Extension.LogEventSinks
 
 		public void Emit(LogEvent logEvent)
 		{
-			var message = logEvent.RenderMessage(_formatProvider);
-			// Only Error keeps the exception; Fatal, Debug, Verbose and Warning all fall through
-			// to Warn, and exceptions on those levels are dropped.
-			if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+			var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
+			// Error and Fatal go to Error with their exception; Debug, Verbose and Warning fall
+			// through to Warn, and exceptions on those levels are dropped.
+			if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
 				PluginContext.Log.Error(message, logEvent.Exception);
-			else if (logEvent.Level == LogEventLevel.Error)
+			else if (logEvent.Level >= LogEventLevel.Error)
 				PluginContext.Log.Error(message);
 			else if (logEvent.Level == LogEventLevel.Information)
 				PluginContext.Log.Info(message);
